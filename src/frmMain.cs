@@ -217,17 +217,14 @@ namespace connectionTest
             // loop.
             pos = txtEditor.SelectionStart;           
             int startPos = 0, endPos = 0, i = 0;
-            // The whole text is rescanned on every change, with an IndexOf from each index, so the
-            // cost grows roughly with the square of the length. For "select a ", index 0 gives
-            // endPos 6 and colours "select"; index 1 gives "elect", which is not a keyword.
+            // The whole text is rescanned word by word on every change. For "select a ", index 0
+            // gives endPos 6 and colours "select"; the next pass starts at index 7, "a".
             for (i = 0; i < txtEditor.Text.Length; i++)
             {
                 startPos = i;
                 
                 // A word ends only at a space, so a keyword followed by a newline, tab, bracket or
-                // the end of the text is never coloured. The scan also restarts at every index, so
-                // the tail of a longer word can match: in "xfrom t", index 1 gives "from", which
-                // is coloured.
+                // the end of the text is never coloured.
                 endPos = txtEditor.Text.IndexOf(' ', startPos);
                 if (endPos > startPos)
                 {
@@ -239,7 +236,9 @@ namespace connectionTest
                         txtEditor.SelectionColor = colors["reserved"];
                     }
                 }
-                startPos = endPos + 1;
+                // The next pass starts after the space; with no space left, no word can end.
+                if (endPos < 0) break;
+                i = endPos;
             }
             txtEditor.SelectionStart = pos;
 
