@@ -43,6 +43,17 @@ namespace connectionTest.Tests
             Application.DoEvents();
         }
 
+        /// <summary>
+        /// Selects in the editor and raises SelectionChanged, as Windows does on Select; Mono raises
+        /// it only for the user's keys and mouse.
+        /// </summary>
+        public void Select(int start, int length)
+        {
+            Editor.Select(start, length);
+            typeof(RichTextBox).GetMethod("OnSelectionChanged", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(Editor, new object[] { EventArgs.Empty });
+        }
+
         public string Status { get { return Get<Label>("lblStatus").Text; } }
         public RichTextBox Editor { get { return Get<RichTextBox>("txtEditor"); } }
 
