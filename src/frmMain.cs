@@ -240,7 +240,7 @@ namespace connectionTest
                 if (endPos < 0) break;
                 i = endPos;
             }
-            txtEditor.SelectionStart = pos;
+            txtEditor.Select(pos, 0);
 
         }
         private void helpToolStripMenuItem_Click(object sender, EventArgs e)

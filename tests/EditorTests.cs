@@ -36,6 +36,12 @@ namespace connectionTest.Tests
                 editor.Text = "";
                 editor.Text = "xfrom ";
                 Assert.NotEqual(Color.Blue, ColorAt(editor, 1, 4));
+
+                editor.Text = "x from t ";
+                editor.Select(0, 0);
+                editor.SelectedText = "a";
+                Assert.Equal(1, editor.SelectionStart);
+                Assert.Equal(0, editor.SelectionLength);
             }
         }
 
