@@ -310,6 +310,8 @@ namespace connectionTest
             // is switched on.
             this.txtEditor.Text = sr.ReadToEnd();
             sr.Close();
+            // The opened file becomes the current save path, so Save writes back to it.
+            saveFileDialog1.FileName = fileName;
             this.Text = "Database Viewer [" + fileName + "]";
             lblStatus.Text = "File loading is done";
         }
@@ -322,7 +324,7 @@ namespace connectionTest
         {
             // saveFileDialog1.FileName serves as the current save path and starts as database.txt.
             // If that file exists in the working directory, the first Save writes there without
-            // showing the dialog. Opening a file does not change this path.
+            // showing the dialog. Opening a file makes it the current save path.
             if (!System.IO.File.Exists(saveFileDialog1.FileName))
             {
                 if (this.saveFileDialog1.ShowDialog() == DialogResult.OK) saveToFile(saveFileDialog1.FileName);

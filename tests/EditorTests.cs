@@ -48,7 +48,7 @@ namespace connectionTest.Tests
         [Fact]
         public void SaveWritesLinesAndOpenLoadsThem()
         {
-            string path = Path.GetTempFileName();
+            string path = Path.GetTempFileName(), other = Path.GetTempFileName();
             try
             {
                 using (var driver = new FormDriver())
@@ -67,10 +67,15 @@ namespace connectionTest.Tests
 
                     driver.Editor.Text = "";
                     driver.Form.Text = "Database Viewer";
+                    driver.Get<SaveFileDialog>("saveFileDialog1").FileName = other;
                     driver.Call("loadFromFile", path);
                     Assert.Equal("select 3" + Environment.NewLine, driver.Editor.Text.Replace("\n", Environment.NewLine));
                     Assert.Equal("Database Viewer [" + path + "]", driver.Form.Text);
                     Assert.Equal("File loading is done", driver.Status);
+                    driver.Editor.Text = "select 3 where 1";
+                    driver.Click("saveToolStripMenuItem3");
+                    Assert.Equal("select 3 where 1" + Environment.NewLine, File.ReadAllText(path));
+                    Assert.Equal("", File.ReadAllText(other));
 
                     driver.Editor.Text = "kept";
                     driver.Call("saveToFile", path);
@@ -82,6 +87,7 @@ namespace connectionTest.Tests
             finally
             {
                 File.Delete(path);
+                File.Delete(other);
             }
         }
 
