@@ -291,12 +291,9 @@ namespace connectionTest
             System.IO.File.CreateText(fileName).Close();
             System.IO.StreamWriter sw = new System.IO.StreamWriter(fileName);
             sw.Flush();
-            // WriteLine adds a line break after every line, including the last: editor text "a\nb"
-            // is saved as "a\r\nb\r\n".
-            foreach (string item in this.txtEditor.Lines)
-            {
-                sw.WriteLine(item);
-            }
+            // Lines are joined by line breaks with none after the last, so editor text "a\nb" is
+            // saved as "a\r\nb" and loads back unchanged.
+            sw.Write(string.Join(Environment.NewLine, this.txtEditor.Lines));
             sw.Close();
             this.Text = "Database Viewer [" + fileName + "]";
             lblStatus.Text = "Save is completed";

@@ -56,25 +56,25 @@ namespace connectionTest.Tests
                     driver.Show();
                     driver.Editor.Text = "select 1\nselect 2";
                     driver.Call("saveToFile", path);
-                    Assert.Equal("select 1" + Environment.NewLine + "select 2" + Environment.NewLine, File.ReadAllText(path));
+                    Assert.Equal("select 1" + Environment.NewLine + "select 2", File.ReadAllText(path));
                     Assert.Equal("Database Viewer [" + path + "]", driver.Form.Text);
                     Assert.Equal("Save is completed", driver.Status);
 
                     driver.Get<SaveFileDialog>("saveFileDialog1").FileName = path;
                     driver.Editor.Text = "select 3";
                     driver.Click("saveToolStripMenuItem3");
-                    Assert.Equal("select 3" + Environment.NewLine, File.ReadAllText(path));
+                    Assert.Equal("select 3", File.ReadAllText(path));
 
                     driver.Editor.Text = "";
                     driver.Form.Text = "Database Viewer";
                     driver.Get<SaveFileDialog>("saveFileDialog1").FileName = other;
                     driver.Call("loadFromFile", path);
-                    Assert.Equal("select 3" + Environment.NewLine, driver.Editor.Text.Replace("\n", Environment.NewLine));
+                    Assert.Equal("select 3", driver.Editor.Text);
                     Assert.Equal("Database Viewer [" + path + "]", driver.Form.Text);
                     Assert.Equal("File loading is done", driver.Status);
                     driver.Editor.Text = "select 3 where 1";
                     driver.Click("saveToolStripMenuItem3");
-                    Assert.Equal("select 3 where 1" + Environment.NewLine, File.ReadAllText(path));
+                    Assert.Equal("select 3 where 1", File.ReadAllText(path));
                     Assert.Equal("", File.ReadAllText(other));
 
                     driver.Editor.Text = "kept";
