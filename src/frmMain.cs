@@ -159,13 +159,10 @@ namespace connectionTest
                 SqlConnection con = new SqlConnection(txtConnectionString.Text);
                 cmd.Connection = con;
                 SqlDataAdapter a = new SqlDataAdapter();
-                // Routing depends on a case-insensitive substring anywhere in the text, not on the
-                // leading statement. For example, "update t set selected = 1" contains "select",
-                // so it goes through Fill and reports 0 rows retrieved.
-                if (textToRun.ToLower().Contains("select")
-                    || textToRun.ToLower().Contains("exec")
-                    || textToRun.ToLower().Contains("sp_")
-                    || textToRun.ToLower().Contains("execute"))
+                // Routing depends on a case-insensitive whole word anywhere in the text, not on the
+                // leading statement, so "update t set selected = 1" is not taken for a query.
+                if (System.Text.RegularExpressions.Regex.IsMatch(textToRun, @"\b(select|exec|sp_\w*|execute)\b",
+                    System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 {
                     a.SelectCommand = cmd;
                     DataTable dt = new DataTable();
