@@ -220,9 +220,9 @@ namespace connectionTest
             {
                 startPos = i;
                 
-                // A word ends only at a space, so a keyword followed by a newline, tab, bracket or
-                // the end of the text is never coloured.
-                endPos = txtEditor.Text.IndexOf(' ', startPos);
+                // A word ends at a space, tab or newline, so a keyword followed by a bracket or the
+                // end of the text is not coloured yet.
+                endPos = txtEditor.Text.IndexOfAny(new char[] { ' ', '\t', '\n' }, startPos);
                 if (endPos > startPos)
                 {
                     string a = txtEditor.Text.Substring(startPos, endPos - startPos);
