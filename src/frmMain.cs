@@ -12,14 +12,12 @@ namespace connectionTest
 
     public partial class frmMain : System.Windows.Forms.Form
     {
-        //<includesBeforeConstructor>
         Dictionary<string, Color> keywords;
         Dictionary<string, Color> colors;
         /// <summary>
         /// Caret position kept across one colouring pass in txtEditor_TextChanged.
         /// </summary>
         int pos = 0;
-        //</includesBeforeConstructor>
         public frmMain()
         {
             InitializeComponent();
@@ -171,7 +169,7 @@ namespace connectionTest
                         // Fill opens and closes the connection itself, which is why only the other
                         // branch opens it explicitly.
                         a.Fill(dt);
-                        dg.DataSource = (object)dt;
+                        dg.DataSource = dt;
                         lblStatus.Text = "Successfully executed: " + (dt != null ? dt.Rows.Count : 0).ToString() + " rows retrieved";
                     }
                     catch (Exception ex)
@@ -270,7 +268,6 @@ namespace connectionTest
 
         private void pasteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            int pos = this.txtEditor.SelectionStart;
             this.txtEditor.SelectedText = Clipboard.GetText();
         }
 
