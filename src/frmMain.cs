@@ -156,19 +156,19 @@ namespace connectionTest
                 cmd.CommandText = textToRun;
                 SqlConnection con = new SqlConnection(txtConnectionString.Text);
                 cmd.Connection = con;
-                SqlDataAdapter a = new SqlDataAdapter();
+                SqlDataAdapter adapter = new SqlDataAdapter();
                 // Routing depends on a case-insensitive whole word anywhere in the text, not on the
                 // leading statement, so "update t set selected = 1" is not taken for a query.
                 if (System.Text.RegularExpressions.Regex.IsMatch(textToRun, @"\b(select|exec|sp_\w*|execute)\b",
                     System.Text.RegularExpressions.RegexOptions.IgnoreCase))
                 {
-                    a.SelectCommand = cmd;
+                    adapter.SelectCommand = cmd;
                     DataTable dt = new DataTable();
                     try
                     {
                         // Fill opens and closes the connection itself, which is why only the other
                         // branch opens it explicitly.
-                        a.Fill(dt);
+                        adapter.Fill(dt);
                         dg.DataSource = dt;
                         lblStatus.Text = "Successfully executed: " + (dt != null ? dt.Rows.Count : 0).ToString() + " rows retrieved";
                     }
@@ -184,11 +184,11 @@ namespace connectionTest
                     {
                         // ExecuteNonQuery returns -1 for statements with no row count, such as
                         // CREATE TABLE, so the status can read "-1 row affected".
-                        int x = cmd.ExecuteNonQuery();
+                        int rowsAffected = cmd.ExecuteNonQuery();
                         // Clears the previous result so stale rows are not shown under a non-query
                         // status.
                         dg.DataSource = null;
-                        lblStatus.Text = "successfully excuted:" + x.ToString() + " row affected";
+                        lblStatus.Text = "successfully excuted:" + rowsAffected.ToString() + " row affected";
                     }
                     catch (Exception ex)
                     {
@@ -198,7 +198,7 @@ namespace connectionTest
                 }
                 con.Dispose();
                 cmd.Dispose();
-                a.Dispose();
+                adapter.Dispose();
             }
         }
 
@@ -223,8 +223,8 @@ namespace connectionTest
                 endPos = txtEditor.Text.IndexOfAny(new char[] { ' ', '\t', '\n' }, startPos);
                 if (endPos > startPos)
                 {
-                    string a = txtEditor.Text.Substring(startPos, endPos - startPos);
-                    if (keywords.ContainsKey(a.ToLower()))
+                    string word = txtEditor.Text.Substring(startPos, endPos - startPos);
+                    if (keywords.ContainsKey(word.ToLower()))
                     {
                         txtEditor.SelectionStart = startPos;
                         txtEditor.SelectionLength = endPos - startPos;
